@@ -15,7 +15,7 @@ namespace FamilyExplorer
         /// </summary>
         private static RevitForm revitForm = new RevitForm(Autodesk.Windows.ComponentManager.ApplicationWindow);
 
-        private static FormMain mainForm = null;
+        private static FormServer mainForm = null;
 
         public static System.Windows.Forms.DialogResult ShowMainForm()
         {
@@ -29,7 +29,7 @@ namespace FamilyExplorer
             mainForm.Show(revitForm);
         }
 
-        public static FormMain MainForm { get => mainForm; set => mainForm = value; }
+        public static FormServer MainForm { get => mainForm; set => mainForm = value; }
 
         #region IExternalApplication 成员
 

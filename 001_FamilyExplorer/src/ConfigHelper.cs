@@ -33,7 +33,6 @@ namespace FamilyExplorer
             // The file is named after the assembly that calls this method, so callers in other
             // assemblies read different files.
             Assembly asm = Assembly.GetCallingAssembly();
-            var uri = new Uri(Path.GetDirectoryName(asm.CodeBase));
 
             fileMap.ExeConfigFilename = Path.Combine(
                 Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments),
@@ -60,7 +59,6 @@ namespace FamilyExplorer
         public static void SetValue(string key, string value)
         {
             Assembly asm = Assembly.GetCallingAssembly();
-            var uri = new Uri(Path.GetDirectoryName(asm.CodeBase));
             ExeConfigurationFileMap fileMap = new ExeConfigurationFileMap();
 
             fileMap.ExeConfigFilename = Path.Combine(

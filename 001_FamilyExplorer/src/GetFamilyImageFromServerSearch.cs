@@ -3,7 +3,6 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 using FamilyExplorer.Properties;
 using System.Threading;
-using Utility;
 
 namespace FamilyExplorer
 {
