@@ -49,7 +49,7 @@ namespace FamilyExplorer
         {
             if (mainForm == null)
             {
-   
+                mainForm = new FormServer();
             }
             return Result.Succeeded;
         }

@@ -43,7 +43,7 @@ namespace Autodesk.Revit
                     application.OnStartup(uiApplication);
                     continue;
                 }
-                var button = new Button { Text = (string)addIn.Element("Text"), Left = 10, Top = top, Width = 200 };
+                var button = new Button { Text = (string)addIn.Element("Text"), Left = 10, Top = top, AutoSize = true };
                 button.Click += (s, e) =>
                 {
                     string message = null;
