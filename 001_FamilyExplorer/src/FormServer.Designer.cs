@@ -84,6 +84,7 @@ namespace FamilyExplorer
             this.radioBtnInternet.Size = new System.Drawing.Size(121, 30);
             this.radioBtnInternet.TabIndex = 5;
             this.radioBtnInternet.Text = "Internet";
+            this.radioBtnInternet.Click += new System.EventHandler(this.radioBtnLan_Click);
             // 
             // lb_ipAdress
             // 
@@ -105,7 +106,7 @@ namespace FamilyExplorer
             // 
             // btnTestService
             // 
-            this.btnTestService.Location = new System.Drawing.Point(59, 291);
+            this.btnTestService.Location = new System.Drawing.Point(191, 195);
             this.btnTestService.Name = "btnTestService";
             this.btnTestService.Size = new System.Drawing.Size(122, 40);
             this.btnTestService.TabIndex = 8;

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Net;
 using System.Windows.Forms;
 using FamilyExplorer.Properties;
 
@@ -30,8 +31,8 @@ namespace FamilyExplorer
                 lblPort.Left = 35;
             }
 
-            lb_ipAdress.Size = new System.Drawing.Size(lb_ipAdress.Width, lb_ipAdress.Width);
-            lblPort.Size = new System.Drawing.Size(lblPort.Width, lblPort.Width);
+            lb_ipAdress.Size = new System.Drawing.Size(lb_ipAdress.Width, lb_ipAdress.Height);
+            lblPort.Size = new System.Drawing.Size(lblPort.Width, lblPort.Height);
 
             radioBtnLan.Left = lb_ipAdress.Left + lb_ipAdress.Width + 5;
             radioBtnInternet.Left = lb_ipAdress.Left + lb_ipAdress.Width + 5;
@@ -124,10 +125,38 @@ namespace FamilyExplorer
 
         private void btnTestDB_Click(object sender, EventArgs e)
         {
+            TestService("FamilyService", ConfigHelper.FamilyService);
         }
 
         private void btnTestService_Click(object sender, EventArgs e)
         {
+            TestService("WebService", ConfigHelper.WebService);
+        }
+
+        /// <summary>
+        /// Requests the service's address with the host and port typed in the form and shows
+        /// whether it answered, or why not.
+        /// </summary>
+        private void TestService(string name, string address)
+        {
+            string result;
+            try
+            {
+                if (string.IsNullOrEmpty(address))
+                {
+                    throw new InvalidOperationException("no address is configured for " + name + ".");
+                }
+                var uri = new UriBuilder(address) { Host = txtServerIp.Text.Trim(), Port = Convert.ToInt32(txtServerPort.Text) }.Uri;
+                using (WebRequest.Create(uri).GetResponse())
+                {
+                }
+                result = name + " answered at " + uri;
+            }
+            catch (Exception ex)
+            {
+                result = name + " did not answer: " + ex.Message;
+            }
+            MessageBox.Show(this, result, Text);
         }
     }
 }
