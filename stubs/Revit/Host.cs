@@ -27,9 +27,6 @@ namespace Autodesk.Revit
             Text = "Revit (stand-in)";
             ClientSize = new System.Drawing.Size(640, 480);
             Autodesk.Windows.ComponentManager.ApplicationWindow = Handle;
-            // The add-in is built against this assembly; hand it this loaded copy.
-            AppDomain.CurrentDomain.AssemblyResolve += (s, e) =>
-                new AssemblyName(e.Name).Name == typeof(Host).Assembly.GetName().Name ? typeof(Host).Assembly : null;
 
             string folder = Path.GetDirectoryName(Path.GetFullPath(manifestPath));
             var top = 10;
