@@ -89,14 +89,16 @@ namespace FamilyExplorer
                 this.mServerType = 1;
             }
             mServerIp = this.txtServerIp.Text.Trim();
-            // Port text must parse as an Int32, or Convert.ToInt32 throws here before anything is
-            // saved.
-            mServerPort = Convert.ToInt32(this.txtServerPort.Text.ToString());
+            // Port text that does not parse as an Int32 is not saved; the saved port stays.
+            bool portIsWhole = int.TryParse(this.txtServerPort.Text.ToString(), out mServerPort);
 
             // Written as "Lan" or "Internet", which FormServer_Load reads back.
             Settings.Default.ServerType =radioBtnInternet.Checked ?  "Internet":"Lan";
             Settings.Default.ServerIp = mServerIp;
-            Settings.Default.ServerPort = mServerPort + "";
+            if (portIsWhole)
+            {
+                Settings.Default.ServerPort = mServerPort + "";
+            }
 
             Settings.Default.Save();
         }

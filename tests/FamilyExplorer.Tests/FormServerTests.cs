@@ -82,6 +82,13 @@ namespace FamilyExplorer.Tests
             var reopened = Open(Settings.Default.ServerType, Settings.Default.ServerIp, Settings.Default.ServerPort);
             Assert.True(Control<RadioButton>(reopened, "radioBtnLan").Checked);
             Assert.Equal(new[] { "127.0.0.2", "8081" }, new[] { Control<TextBox>(reopened, "txtServerIp").Text, Control<TextBox>(reopened, "txtServerPort").Text });
+
+            // A port that is no whole number is not saved; the address still is.
+            Control<TextBox>(reopened, "txtServerIp").Text = "127.0.0.4";
+            Control<TextBox>(reopened, "txtServerPort").Text = "";
+            reopened.Close();
+            Settings.Default.Reload();
+            Assert.Equal(new[] { "127.0.0.4", "8081" }, new[] { Settings.Default.ServerIp, Settings.Default.ServerPort });
             reopened.Dispose();
         }
 
