@@ -31,9 +31,6 @@ namespace FamilyExplorer
                 lblPort.Left = 35;
             }
 
-            lb_ipAdress.Size = new System.Drawing.Size(lb_ipAdress.Width, lb_ipAdress.Height);
-            lblPort.Size = new System.Drawing.Size(lblPort.Width, lblPort.Height);
-
             radioBtnLan.Left = lb_ipAdress.Left + lb_ipAdress.Width + 5;
             radioBtnInternet.Left = lb_ipAdress.Left + lb_ipAdress.Width + 5;
 
@@ -90,7 +87,7 @@ namespace FamilyExplorer
             }
             mServerIp = this.txtServerIp.Text.Trim();
             // Port text that does not parse as an Int32 is not saved; the saved port stays.
-            bool portIsWhole = int.TryParse(this.txtServerPort.Text.ToString(), out mServerPort);
+            bool portIsWhole = int.TryParse(this.txtServerPort.Text, out mServerPort);
 
             // Written as "Lan" or "Internet", which FormServer_Load reads back.
             Settings.Default.ServerType =radioBtnInternet.Checked ?  "Internet":"Lan";
