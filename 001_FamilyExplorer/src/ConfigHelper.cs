@@ -20,8 +20,7 @@ namespace FamilyExplorer
 
             if (System.IO.File.Exists(file))
             {
-                var lines = System.IO.File.ReadLines(file);
-                return lines.ToArray();                 
+                return System.IO.File.ReadLines(file).ToArray();
             }
 
             return null;

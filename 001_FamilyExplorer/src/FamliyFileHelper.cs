@@ -12,12 +12,8 @@ namespace FamilyExplorer
 
         public static List<string> LoadRfaFile(string folder)
         {
-            string[] fileList;
-
             // Subfolders are skipped. A folder with no .rfa files gives an empty list.
-            fileList = Directory.GetFiles(folder, "*.rfa", SearchOption.TopDirectoryOnly);
-
-            return fileList.ToList();
+            return Directory.GetFiles(folder, "*.rfa", SearchOption.TopDirectoryOnly).ToList();
         }
 
         public static void ReadFromRfaFile(FileInfo rfaFile)
