@@ -1,6 +1,5 @@
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.UI;
-using FamilyExplorer;
 using System.Windows.Forms;
 
 namespace FamilyExplorer
